@@ -7,7 +7,6 @@ namespace IRCLib
 
     // Event handler delegates for the laser event source interface
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute((short)16)]
     public delegate void IPBLaserEvents_LaserInhibitionChangedEventHandler([In] [ComAliasName("IRCLib.InhibitionStatusEnum")] InhibitionStatusEnum newLaserInhibitionState);
 
     /// <summary>
@@ -15,7 +14,6 @@ namespace IRCLib
     /// test it themselves; a failure code here is not thrown as an exception.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute((short)16)]
     public delegate void IPBLaserEvents_LaserSelectionChangedEventHandler([In] [MarshalAs(UnmanagedType.Error)] int laserResultCode, [In] [ComAliasName("IRCLib.LaserTypeEnum")] LaserTypeEnum newLaserTypeId);
 
     /// <summary>
@@ -23,7 +21,6 @@ namespace IRCLib
     /// transmittance is given in steps, not in a percentage or fraction.
     /// </summary>
     [ComVisibleAttribute(false)]
-    [TypeLibTypeAttribute((short)16)]
     public delegate void IPBLaserEvents_LaserTransmittanceChangedEventHandler([In] [MarshalAs(UnmanagedType.Error)] int laserResultCode, [In] uint newTramsmittanceSteps);
 
     // Interface IPBMethodManagement explain how to retrieve the laser method parameters

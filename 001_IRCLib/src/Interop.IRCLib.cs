@@ -639,22 +639,17 @@ namespace IRCLib
 		void AcquisitionInhibitionChanged([System.Runtime.InteropServices.In, System.Runtime.InteropServices.ComAliasName("IRCLib.InhibitionStatusEnum")] InhibitionStatusEnum newAcquisitionInhibitionState);
 	}
 	/// <summary>
-	/// These delegates are hidden and not COM visible. They exist only for managed handlers on the
+	/// These delegates are not COM visible. They exist only for managed handlers on the
 	/// event wrappers.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void IPBAcquisitionEvents_AcquisitionInhibitionChangedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.ComAliasName("IRCLib.InhibitionStatusEnum")] InhibitionStatusEnum newAcquisitionInhibitionState);
-	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void IPBAcquisitionEvents_AcquisitionSequenceCompleteEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] int acquisitionSequenceResultCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)] uint spectaAcquired);
-	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void IPBAcquisitionEvents_AcquisitionSequenceStartedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] int acquisitionSequenceResultCode);
-	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void IPBAcquisitionEvents_SpectrumAcquisitionCompleteEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] int spectrumAcquisitionResultCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPBSpectrum pSpectrum);
-	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisible(false)]
 	public delegate void IPBAcquisitionEvents_SpectrumAcquisitionUpdateEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IPBSpectrum pSpectrum);
 }

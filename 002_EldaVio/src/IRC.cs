@@ -69,8 +69,8 @@ namespace EldaVio
 			AcqEvent = new acqEventHandler();
 			PosEvent = new posEventHandler();
 
-			Instr.SubscribeToAcquisitionEvents(AcqEvent, ref acqCookie);
-			Instr.SubscribeToSamplePlatePositionControlEvents(PosEvent, ref posCookie);
+			Instr.SubscribeToAcquisitionEvents(AcqEvent, out acqCookie);
+			Instr.SubscribeToSamplePlatePositionControlEvents(PosEvent, out posCookie);
 		}
 
 		public static void ReleaseInstr()
@@ -138,7 +138,7 @@ namespace EldaVio
 			AcqTrigger = true;
 			TimerTicks = 0;
 			IPBParameterSet parameters = null;
-			Instr.StartAcquisitionSequence(null, ref parameters);
+			Instr.StartAcquisitionSequence(null, out parameters);
 		}
 
 		private static void UpdateTimer_Tick(object sender, EventArgs e)

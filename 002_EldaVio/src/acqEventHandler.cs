@@ -27,5 +27,9 @@ namespace EldaVio
             Marshal.ReleaseComObject(pSpectrum);
 		}
 
+		public void SpectrumAcquisitionComplete(int para1, IPBSpectrum pSpectrum)
+		{
+		}
+
 	}
 }

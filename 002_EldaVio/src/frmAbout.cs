@@ -199,6 +199,9 @@ namespace EldaVio
 			lblVer.Text = "Ver." + Application.ProductVersion.ToString();
 			// IRC.macVal is read with ToString, so it must be non-null when the form loads.
 			txtMAC.Text = IRC.macVal.ToString();
+			// The labels of the registration number and the key show with their fields.
+			lblMAC.Visible = txtMAC.Visible;
+			lblKey.Visible = txtKey.Visible;
 		}
 
 		private void frmAbout_DoubleClick(object sender, System.EventArgs e)

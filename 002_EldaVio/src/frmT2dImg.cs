@@ -666,6 +666,8 @@ namespace EldaVio
             about.ShowDialog();
             activation = about.txtKey.Text;
             appKey.SetValue("Activation", activation);
+            // Written out now: with a wrong key the process is killed before a lazy registry writes.
+            appKey.Flush();
             if (ulong.Parse(activation, NumberStyles.Any) != IRC.macVal * IRC.macVal % 66084121UL)
             {
                 // With a wrong key the form closes, and the Closed handler then ends the whole
