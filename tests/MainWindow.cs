@@ -100,7 +100,7 @@ namespace EldaVio.Tests
             if (IRC.Instr != null)
             {
                 // As the Closed handler does, without ending the process.
-                if (IRC.UpdateTimer != null) IRC.UpdateTimer.Dispose();
+                IRC.UpdateTimer.Dispose();
                 IRC.ReleaseInstr();
                 Marshal.ReleaseComObject(IRC.Instr);
                 IRC.Instr = null;

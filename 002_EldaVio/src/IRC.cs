@@ -71,6 +71,11 @@ namespace EldaVio
 
 			Instr.SubscribeToAcquisitionEvents(AcqEvent, out acqCookie);
 			Instr.SubscribeToSamplePlatePositionControlEvents(PosEvent, out posCookie);
+
+			UpdateTimer = new Timer();
+			UpdateTimer.Interval = 1000;
+			UpdateTimer.Tick += new EventHandler(UpdateTimer_Tick);
+			UpdateTimer.Start();
 		}
 
 		public static void ReleaseInstr()

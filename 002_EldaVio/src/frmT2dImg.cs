@@ -580,6 +580,8 @@ namespace EldaVio
             MaximizeBox = false;
             Name = "frmT2dImg";
             Text = "4700 Imaging Tool V3";
+            // The form sees keys first, so Escape stops a scan while a button has the focus.
+            KeyPreview = true;
             KeyDown += new KeyEventHandler(frmT2dImg_KeyDown);
             Load += new EventHandler(frmT2dImg_Load);
             Closed += new EventHandler(frmT2dImg_Closed);
