@@ -128,7 +128,7 @@ namespace EldaVio.Tests
         {
             using (var window = new MainWindow(true))
             {
-                window.Grid(10000, 10000, 20000, 20000, 100);
+                window.Grid(10000, 10000, 20000, 20000, 10);
                 window.Set("txtImageName", Path.Combine(window.Folder, "stopped"));
                 window.Handle("cmdAcq_Click");
                 MainWindow.PumpUntil(() => IRC.xc > 2);
@@ -139,7 +139,7 @@ namespace EldaVio.Tests
                 MainWindow.PumpUntilScanEnds();
 
                 int written = (int)new FileInfo(Path.Combine(window.Folder, "stopped.img")).Length / 400;
-                Assert.InRange(written, 3, 9999);
+                Assert.InRange(written, 3, 999999);
                 window.Handle("tmrFormUpdate_Elapsed");
                 Assert.Equal("Scan aborted on user request", window.Form.Status.Text);
             }
