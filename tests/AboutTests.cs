@@ -17,18 +17,16 @@ namespace EldaVio.Tests
             Assert.StartsWith("Ver.", ((Label)about.Controls["lblVer"]).Text);
             Assert.True(about.Controls["lblMAC"].Visible);
 
-            typeof(frmAbout).GetMethod("lblSphere_Click", MainWindowMembers).Invoke(about, new object[] { about, null });
+            typeof(frmAbout).GetMethod("lblSphere_Click", MainWindow.Members).Invoke(about, new object[] { about, null });
             Assert.True(about.IsDisposed);
 
             var keyed = new frmAbout();
             keyed.Show();
-            var press = typeof(frmAbout).GetMethod("txtKey_KeyPress", MainWindowMembers);
+            var press = typeof(frmAbout).GetMethod("txtKey_KeyPress", MainWindow.Members);
             press.Invoke(keyed, new object[] { keyed.txtKey, new KeyPressEventArgs('7') });
             Assert.False(keyed.IsDisposed);
             press.Invoke(keyed, new object[] { keyed.txtKey, new KeyPressEventArgs('\r') });
             Assert.True(keyed.IsDisposed);
         }
-
-        private const System.Reflection.BindingFlags MainWindowMembers = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
     }
 }

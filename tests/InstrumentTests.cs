@@ -154,7 +154,7 @@ namespace EldaVio.Tests
                 Button button = window.Control<Button>("cmdAcq");
                 var key = Message.Create(button.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
 
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { key });
+                typeof(Control).GetMethod("WndProc", MainWindow.Members).Invoke(button, new object[] { key });
 
                 Assert.True(IRC.AcqStop);
             }

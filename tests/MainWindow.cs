@@ -19,7 +19,7 @@ namespace EldaVio.Tests
     /// </summary>
     internal sealed class MainWindow : IDisposable
     {
-        private const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        internal const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         public readonly frmT2dImg Form = new frmT2dImg();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "EldaVio.Tests." + Guid.NewGuid().ToString("N"));
