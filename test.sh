@@ -8,7 +8,8 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 export LD_LIBRARY_PATH="$PWD/stubs/ole32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 status=0
 xvfb-run -a mono "${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/bin/Debug/net48/EldaVio.Tests.dll 2> tests/bin/instrument.log | tee tests/bin/xunit.log || status=$?
+    tests/bin/Debug/net48/EldaVio.Tests.dll 2> tests/bin/instrument.log > tests/bin/xunit.log || status=$?
+cat tests/bin/xunit.log
 grep -v 'instrument: ' tests/bin/instrument.log >&2 || true
 # The runner's summary as one plain line: "xunit: N passed, N failed, N skipped".
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' tests/bin/xunit.log |
