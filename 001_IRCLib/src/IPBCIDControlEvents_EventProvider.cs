@@ -49,9 +49,9 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				// The count is read before removal, so 1 means the list is now empty. The list is
-				// null if nothing was added, and then this throws.
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				// The count is read before removal, so 1 means the list is now empty. A null list,
+				// before the first add or after the last remove, counts as empty.
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBCIDControlEvents_SinkHelper tmp_EventSinkHelper = (IPBCIDControlEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -93,7 +93,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBCIDControlEvents_SinkHelper tmp_EventSinkHelper = (IPBCIDControlEvents_SinkHelper) m_aEventSinkHelpers[i];

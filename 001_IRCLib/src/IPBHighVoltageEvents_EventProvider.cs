@@ -56,8 +56,8 @@ namespace IRCLib
 			lock(this)
 			{
 				// The count is taken before RemoveAt, so 1 means this was the last sink. If there
-				// was never an add, the list is null and this throws.
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				// was never an add, the list is null and counts as empty.
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBHighVoltageEvents_SinkHelper tmp_EventSinkHelper = (IPBHighVoltageEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -101,7 +101,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBHighVoltageEvents_SinkHelper tmp_EventSinkHelper = (IPBHighVoltageEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -140,7 +140,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBHighVoltageEvents_SinkHelper tmp_EventSinkHelper = (IPBHighVoltageEvents_SinkHelper) m_aEventSinkHelpers[i];

@@ -63,8 +63,8 @@ namespace IRCLib
 			lock(this)
 			{
 				// The count is taken before removal, so a value of 1 means the list is now empty.
-				// If no handler was ever added, the list is null and this line throws.
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				// If no handler was ever added, the list is null and counts as empty.
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBLaserEvents_SinkHelper tmp_EventSinkHelper = (IPBLaserEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -109,7 +109,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBLaserEvents_SinkHelper tmp_EventSinkHelper = (IPBLaserEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -148,7 +148,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBLaserEvents_SinkHelper tmp_EventSinkHelper = (IPBLaserEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -187,7 +187,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBLaserEvents_SinkHelper tmp_EventSinkHelper = (IPBLaserEvents_SinkHelper) m_aEventSinkHelpers[i];

@@ -50,8 +50,8 @@ namespace IRCLib
 			lock(this)
 			{
 				// Because the count is taken first, 1 means the sink being removed is the last
-				// one. The list is null if nothing was ever added.
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				// one. The list is null, and counts as empty, if nothing was ever added.
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBSourceHeaterEvents_SinkHelper tmp_EventSinkHelper = (IPBSourceHeaterEvents_SinkHelper) m_aEventSinkHelpers[i];
@@ -93,7 +93,7 @@ namespace IRCLib
 		{
 			lock(this)
 			{
-				int tmp_Count = m_aEventSinkHelpers.Count;
+				int tmp_Count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for(int i = 0;i < tmp_Count;i++)
 				{
 					IPBSourceHeaterEvents_SinkHelper tmp_EventSinkHelper = (IPBSourceHeaterEvents_SinkHelper) m_aEventSinkHelpers[i];

@@ -56,7 +56,7 @@ namespace IRCLib
             {
                 // The count is taken before RemoveAt. The loop bound and the "last sink" test both
                 // use this count from before the removal.
-                int tmp = this.m_aEventSinkHelpers.Count;
+                int tmp = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int delegateIndex = 0;
                 if (0 < tmp) 
 				{
@@ -116,7 +116,7 @@ namespace IRCLib
         {
             lock(this)
             {
-                int tmp = this.m_aEventSinkHelpers.Count;
+                int tmp = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int delegateIndex = 0;
                 if (0 < tmp) 
 				{
@@ -248,7 +248,7 @@ namespace IRCLib
         {
             lock(this)
             {
-                int tmp = this.m_aEventSinkHelpers.Count;
+                int tmp = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int delegateIndex = 0;
                 if (0 < tmp) 
 				{
@@ -300,7 +300,7 @@ namespace IRCLib
         {
             lock(this)
             {
-                int tmp = this.m_aEventSinkHelpers.Count;
+                int tmp = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int delegateIndex = 0;
                 if (0 < tmp) 
 				{
@@ -403,7 +403,7 @@ namespace IRCLib
         {
             lock(this)
             {
-                int tmp = this.m_aEventSinkHelpers.Count;
+                int tmp = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int delegateIndex = 0;
                 if (0 < tmp) 
 				{

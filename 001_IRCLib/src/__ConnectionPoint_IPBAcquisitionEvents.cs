@@ -134,7 +134,7 @@ namespace IRCLib
 			{
 				// Count is taken before RemoveAt, and the loop breaks right after a removal, so
 				// the changed indices are never read.
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBAcquisitionEvents_SinkHelper tmp = (IPBAcquisitionEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -186,7 +186,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBAcquisitionEvents_SinkHelper tmp = (IPBAcquisitionEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -236,7 +236,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBAcquisitionEvents_SinkHelper tmp = (IPBAcquisitionEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -286,7 +286,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBAcquisitionEvents_SinkHelper tmp = (IPBAcquisitionEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -336,7 +336,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBAcquisitionEvents_SinkHelper tmp = (IPBAcquisitionEvents_SinkHelper)(m_aEventSinkHelpers[i]);

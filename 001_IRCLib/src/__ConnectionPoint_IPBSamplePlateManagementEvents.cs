@@ -105,7 +105,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBSamplePlateManagementEvents_SinkHelper tmp = (IPBSamplePlateManagementEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -158,7 +158,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBSamplePlateManagementEvents_SinkHelper tmp = (IPBSamplePlateManagementEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -209,7 +209,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBSamplePlateManagementEvents_SinkHelper tmp = (IPBSamplePlateManagementEvents_SinkHelper)(m_aEventSinkHelpers[i]);

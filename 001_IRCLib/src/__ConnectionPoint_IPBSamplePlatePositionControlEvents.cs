@@ -110,7 +110,7 @@ namespace IRCLib
 			{
 				// The count is read before RemoveAt. The break after a match means the shifted
 				// indices are never visited.
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBSamplePlatePositionControlEvents_SinkHelper tmp = (IPBSamplePlatePositionControlEvents_SinkHelper)(m_aEventSinkHelpers[i]);
@@ -167,7 +167,7 @@ namespace IRCLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IPBSamplePlatePositionControlEvents_SinkHelper tmp = (IPBSamplePlatePositionControlEvents_SinkHelper)(m_aEventSinkHelpers[i]);
