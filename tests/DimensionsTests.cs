@@ -49,5 +49,23 @@ namespace EldaVio.Tests
                 Assert.Equal((int)(0.4 * box.Height), area.Height);
             }
         }
+
+        [Fact]
+        public void AClearedCoordinateKeepsThePreviewAndShowsAnError()
+        {
+            using (var window = new MainWindow(false))
+            {
+                window.Grid(20000, 10000, 30000, 30000, 100);
+                TextBox area = window.Control<TextBox>("txtImg");
+                int left = area.Left;
+                window.Set("txtX1", "");
+
+                window.Handle("frmT2dImg_Paint");
+                Assert.Equal(left, area.Left);
+                window.Handle("cmdCalcDim_Click");
+                Assert.Equal("Error: Enter valid numbers", window.Form.Status.Text);
+                Assert.Equal("100", window.Text("txtXPoints"));
+            }
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace EldaVio.Tests
         }
 
         [Fact]
-        public void AScanWithoutAFileNameDoesNotStart()
+        public void AScanWithoutAFileNameOrWithABlankRasterDoesNotStart()
         {
             using (var window = new MainWindow(true))
             {
@@ -118,6 +118,14 @@ namespace EldaVio.Tests
                 window.Handle("cmdAcq_Click");
 
                 Assert.Equal("Error: Select valid file", window.Form.Status.Text);
+                Assert.False(IRC.Running);
+                Assert.Empty(Directory.GetFiles(window.Folder));
+
+                window.Set("txtImageName", Path.Combine(window.Folder, "blank"));
+                window.Set("txtYRaster", "");
+                window.Handle("cmdAcq_Click");
+
+                Assert.Equal("Error: Enter valid numbers", window.Form.Status.Text);
                 Assert.False(IRC.Running);
                 Assert.Empty(Directory.GetFiles(window.Folder));
             }

@@ -698,24 +698,32 @@ namespace EldaVio
                 IRC.AcqStop = true;
                 return;
             }
-            IRC.xp = int.Parse(txtXPoints.Text);
-            if (IRC.xp < 1)
+            try
             {
-                IRC.xp = 1;
+                IRC.xp = int.Parse(txtXPoints.Text);
+                if (IRC.xp < 1)
+                {
+                    IRC.xp = 1;
+                }
+                IRC.yp = int.Parse(txtYPoints.Text);
+                if (IRC.yp < 1)
+                {
+                    IRC.yp = 1;
+                }
+                // The column counter starts at 0 and the row counter at 1. UpdateStatus depends on
+                // this when it counts finished points.
+                IRC.xc = 0;
+                IRC.yc = 1;
+                IRC.xstart = double.Parse(txtX1.Text);
+                IRC.ystart = double.Parse(txtY1.Text);
+                IRC.xdist = double.Parse(txtXRaster.Text);
+                IRC.ydist = double.Parse(txtYRaster.Text);
             }
-            IRC.yp = int.Parse(txtYPoints.Text);
-            if (IRC.yp < 1)
+            catch (FormatException)
             {
-                IRC.yp = 1;
+                Status.Text = "Error: Enter valid numbers";
+                return;
             }
-            // The column counter starts at 0 and the row counter at 1. UpdateStatus depends on
-            // this when it counts finished points.
-            IRC.xc = 0;
-            IRC.yc = 1;
-            IRC.xstart = double.Parse(txtX1.Text);
-            IRC.ystart = double.Parse(txtY1.Text);
-            IRC.xdist = double.Parse(txtXRaster.Text);
-            IRC.ydist = double.Parse(txtYRaster.Text);
             IRC.xmp = int.Parse(txtXMPoints.Text);
             if (IRC.xmp < 1)
             {
@@ -767,7 +775,14 @@ namespace EldaVio
 
         private void cmdCalcDim_Click(object sender, EventArgs e)
         {
-            calcDim();
+            try
+            {
+                calcDim();
+            }
+            catch (FormatException)
+            {
+                Status.Text = "Error: Enter valid numbers";
+            }
         }
 
         private void calcDim()
@@ -853,7 +868,14 @@ namespace EldaVio
 
         private void frmT2dImg_Paint(object sender, PaintEventArgs e)
         {
-            DrawArea(double.Parse(txtX1.Text), double.Parse(txtY1.Text), double.Parse(txtX2.Text), double.Parse(txtY2.Text));
+            try
+            {
+                DrawArea(double.Parse(txtX1.Text), double.Parse(txtY1.Text), double.Parse(txtX2.Text), double.Parse(txtY2.Text));
+            }
+            catch (FormatException)
+            {
+                // While a corner is empty or no number, the preview stays as last drawn.
+            }
         }
 
         private void frmT2dImg_Activated(object sender, EventArgs e)
