@@ -18,7 +18,7 @@ namespace EldaVio.Tests
                 {
                     continue;
                 }
-                object events = Activator.CreateInstance(provider, BindingFlags.Public | BindingFlags.Instance, null, new object[] { new Container() }, null);
+                object events = Activator.CreateInstance(provider, MainWindow.Members, null, new object[] { new Container() }, null);
                 foreach (MethodInfo remove in provider.GetMethods())
                 {
                     if (remove.Name.StartsWith("remove_"))
